@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace BelveVan
+{
+	class EPUBviewer
+	{
+
+
+		public EPUBviewer()
+		{
+
+
+		}
+	}
+	}
