@@ -120,6 +120,7 @@ namespace BelveVan
 
 
                     objSELECTfileUserContrl.regEvents += new SelectsourceFile.registerevents(SlectSRCFile_regEvents);
+                    SlectSRCFile_regEvents();
                 }
                 catch (Exception ex)
                 {
@@ -133,6 +134,8 @@ namespace BelveVan
                 try
                 {
                     objSELECTfileUserContrl.SrcFileNextBtnclick += new SelectsourceFile.SelctSRCNextbuttonclick(m_objSlectSRCFile_Nextbtnclick);
+                    objSELECTfileUserContrl.showepubviwerform += new SelectsourceFile.showepubviewer(m_objSlectSRCFile_showepubviwerform);
+                    objSELECTfileUserContrl.dgvEpubFiles.CellClick += new DataGridViewCellEventHandler(epubGridView_CellContentClick);
                 }
                 catch (Exception ex)
                 {
@@ -189,7 +192,7 @@ namespace BelveVan
                   
                     EPUBConversion epubcon = new EPUBConversion();
                   
-                    isSucess = epubcon.getFileptahs(false);
+                    isSucess = epubcon.Unzipfile(Convert.ToString(objSELECTfileUserContrl.dgvEpubFiles.Rows[this.rowindex].Cells[Message.srcfilepath].Value)) && epubcon.getFileptahs(false);
 
                     if (isSucess)
                     {
@@ -332,7 +335,7 @@ namespace BelveVan
                         {
                             try
                             {
-                                string OutputPath = p_destpath + "\\" + Path.GetFileNameWithoutExtension(P_files[i, 0]) + ".pdf";
+                                string OutputPath = Path.Combine(p_destpath, Path.GetFileNameWithoutExtension(P_files[i, 0]) + ".pdf");
                                 m_objStatusReport.dataGridView1.Rows.Add(OutputPath, Resources.gears_an);
                             }
                             catch (Exception ex)

@@ -10,7 +10,6 @@ using System.Data;
 using System.Data.OleDb;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
-using iTextSharp.text.xml.xmp;
 using Ionic.Zip;
 using PrinoVex;
 using log4net;
@@ -93,7 +92,7 @@ namespace BelveVan
 
                 ZipFile rootFolder = new ZipFile(srcpath);
 
-                int c = srcpath.LastIndexOf('\\');
+                int c = srcpath.LastIndexOf(Path.DirectorySeparatorChar);
                 int c2 = srcpath.LastIndexOf('.');
 
                 AppFold_path = srcpath.Substring(c + 1, c2 - c - 1);
@@ -102,7 +101,7 @@ namespace BelveVan
                 if (AppFold_path.Length > 0)
                 {
                     string temppath = AppFold_path;
-                    AppFold_path = Application.StartupPath + "\\Temp\\" + AppFold_path;
+                    AppFold_path = Path.Combine(Application.StartupPath, "Temp", AppFold_path);
 
                     if (Directory.Exists(AppFold_path))
                     {
@@ -111,7 +110,7 @@ namespace BelveVan
                         {
                             try
                             {
-                                string filPath = Application.StartupPath + "\\Temp\\" + temppath + "_" + Convert.ToString(s);
+                                string filPath = Path.Combine(Application.StartupPath, "Temp", temppath + "_" + Convert.ToString(s));
 
                                 if (!Directory.Exists(filPath))
                                 {
@@ -226,6 +225,7 @@ namespace BelveVan
                             if (m_tempdatacol.ColumnName.Equals("link"))
                             {
                                 f_htmlpathList.Add(m_tempdatarow[m_tempdatacol].ToString());
+                                if (Path.GetExtension(m_tempdatarow[m_tempdatacol].ToString()).Equals(".xhtml")) File.Copy(m_tempdatarow[m_tempdatacol].ToString(), Path.ChangeExtension(m_tempdatarow[m_tempdatacol].ToString(), ".html"), true);
                             }
                         }
                     }
@@ -241,7 +241,7 @@ namespace BelveVan
                     EpubView ewv = new EpubView();
 
                     ewv.loadFirstpage(f_htmlpathList);
-                    ewv.Show();
+                    ewv.ShowDialog();
 
 
                 }
@@ -275,8 +275,8 @@ namespace BelveVan
                                 {
                                     if (m_tempdatacol.ColumnName.Equals("link"))
                                     {
-                                        int temppos = m_xHTMlPath.LastIndexOf("\\");
-                                        string complete_path = m_xHTMlPath.Substring(m_xHTMlPath.LastIndexOf("\\") + 1, m_xHTMlPath.Length - m_xHTMlPath.LastIndexOf("\\") - 1);
+                                        int temppos = m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar);
+                                        string complete_path = m_xHTMlPath.Substring(m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar) + 1, m_xHTMlPath.Length - m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar) - 1);
 
                                         if (m_tempdatarow[m_tempdatacol].ToString().Contains(complete_path))
                                         {
@@ -564,7 +564,7 @@ namespace BelveVan
             try
             {
                 string subfold_path;
-                subfold_path = AppFold_path + "\\PrinoVexTemp";
+                subfold_path = Path.Combine(AppFold_path, "PrinoVexTemp");
                 Directory.CreateDirectory(subfold_path);
 
                 if (m_ContentTable.Rows.Count > 0)
@@ -582,7 +582,7 @@ namespace BelveVan
                                     {
                                         string str_ext = null;
                                         string src_file = m_tempdatarow[m_tempdatacol].ToString();
-                                        string tmpfilename = src_file.Substring(src_file.LastIndexOf("\\") + 1, src_file.Length - src_file.LastIndexOf("\\") - 1);
+                                        string tmpfilename = src_file.Substring(src_file.LastIndexOf(Path.DirectorySeparatorChar) + 1, src_file.Length - src_file.LastIndexOf(Path.DirectorySeparatorChar) - 1);
 
                                         HTMLConverter.HTMLConverterXClass objEmbeded = new HTMLConverter.HTMLConverterXClass();
                                         str_ext = System.IO.Path.GetExtension(src_file);
@@ -594,10 +594,10 @@ namespace BelveVan
                                                 objEmbeded.Convert(src_file, subfold_path, "-cpdf");
                                             }
                                         }
-                                        string Destpath = subfold_path + "\\" + tmpfilename;
+                                        string Destpath = Path.Combine(subfold_path, tmpfilename);
                                         string dirname = System.IO.Path.GetDirectoryName(Destpath);
                                         string fileNamewithoutext = System.IO.Path.GetFileNameWithoutExtension(Destpath);
-                                        string pdfPath = dirname + "\\" + fileNamewithoutext + ".pdf";
+                                        string pdfPath = Path.Combine(dirname, fileNamewithoutext + ".pdf");
                                         m_PDFpathList.Add(pdfPath);
 
                                     }
@@ -648,11 +648,11 @@ namespace BelveVan
 
                 string tempName = pdfname;
                 string tempPah = p_destiFilePath;
-                p_destiFilePath = p_destiFilePath + "\\" + pdfname + ".pdf";
+                p_destiFilePath = Path.Combine(p_destiFilePath, pdfname + ".pdf");
                 while (File.Exists(p_destiFilePath))
                 {
 
-                    string newfilepath = tempPah + "\\" + tempName + "_" + Convert.ToString(index) + ".pdf";
+                    string newfilepath = Path.Combine(tempPah, tempName + "_" + Convert.ToString(index) + ".pdf");
 
                     if (!File.Exists(newfilepath))
                     {
@@ -780,13 +780,14 @@ namespace BelveVan
                 string filename = Path.GetFileName(p_file);
                 filename = filename.Substring(0, filename.LastIndexOf('.'));
 
-                string pdfdest = p_destipath + "\\" + filename + ".pdf";
+                string pdfdest = Path.Combine(p_destipath, filename + ".pdf");
 
                 //Open the PDF.
                 Stream input = new FileStream(pdfdest, FileMode.OpenOrCreate,
                    FileAccess.ReadWrite, FileShare.ReadWrite);
                 //Create the reader
                 PdfReader reader = new PdfReader(input);
+                input.SetLength(0);
 
                 PdfEncryptor.Encrypt(reader, input, true, p_password, null, PdfWriter.ALLOW_SCREENREADERS);
 
@@ -809,7 +810,7 @@ namespace BelveVan
         {
             try
             {
-                string strPath = Application.StartupPath + "\\Temp";
+                string strPath = Path.Combine(Application.StartupPath, "Temp");
                 if (Directory.Exists(strPath))
                 {
                     foreach (string sFilename in Directory.GetDirectories(strPath))
