@@ -348,8 +348,3 @@ namespace iTextSharp.text.pdf
         }
     }
 }
-
-// Empty: only so that EPUBConversion.cs's "using iTextSharp.text.xml.xmp;" compiles.
-namespace iTextSharp.text.xml.xmp
-{
-}
