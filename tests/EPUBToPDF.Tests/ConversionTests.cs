@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BelveVan;
 using Message = BelveVan.Message;
@@ -62,6 +64,9 @@ namespace EPUBToPDF.Tests
             string pdf = Path.Combine(folder, "locked.pdf");
 
             Assert.True(new EPUBConversion().setpasswordtoPDF(epub, "s3cret", folder));
+
+            // The file holds only the encrypted copy, not the original followed by it.
+            Assert.Single(Regex.Matches(File.ReadAllText(pdf, Encoding.GetEncoding(28591)), "%PDF-"));
 
             Assert.ThrowsAny<Exception>(() => PdfReader.Open(pdf, PdfDocumentOpenMode.Import));
             Assert.ThrowsAny<Exception>(() => PdfReader.Open(pdf, "wrong", PdfDocumentOpenMode.Import));
