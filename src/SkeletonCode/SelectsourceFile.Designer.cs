@@ -151,6 +151,7 @@ namespace BelveVan
 			((System.ComponentModel.ISupportInitialize)(this.dgvEpubFiles)).EndInit();
 			this.panel2.ResumeLayout(false);
 			this.tableLayoutPanel1.ResumeLayout(false);
+			this.tableLayoutPanel1.PerformLayout();
 			this.pnlFooter.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
