@@ -11,7 +11,8 @@ namespace EPUBToPDF.Tests
 {
     public class MainFormTests
     {
-        private static MainForm Start(DialogDriver driver)
+        // The caller first sets up a DialogDriver on this thread to answer the demo alert.
+        private static MainForm Start()
         {
             MainForm form = new MainForm();
             form.Show();
@@ -47,7 +48,7 @@ namespace EPUBToPDF.Tests
         public void Start_shows_the_demo_version_on_the_selection_page()
         {
             using (DialogDriver driver = new DialogDriver())
-            using (MainForm form = Start(driver))
+            using (MainForm form = Start())
             {
                 Assert.Equal("PrinoVex EPUB to PDF Converter 1.0 Demo Version", form.Text);
                 Assert.Contains("demo version will stamp the bates", driver.Alerts.Single());
@@ -59,7 +60,7 @@ namespace EPUBToPDF.Tests
         public void Next_refuses_an_empty_list_then_Back_returns_to_the_same_files()
         {
             using (DialogDriver driver = new DialogDriver())
-            using (MainForm form = Start(driver))
+            using (MainForm form = Start())
             {
                 SelectsourceFile page = SelectionPage(form);
                 Priv.Click(page, "btn_Next_Click");
@@ -83,7 +84,7 @@ namespace EPUBToPDF.Tests
         public void Remove_takes_the_selected_file_and_Remove_all_empties_the_list()
         {
             using (DialogDriver driver = new DialogDriver())
-            using (MainForm form = Start(driver))
+            using (MainForm form = Start())
             {
                 SelectsourceFile page = AddFiles(form, "/books/one.epub", "/books/two.epub");
                 page.dgvEpubFiles.CurrentCell = page.dgvEpubFiles.Rows[1].Cells[0];
@@ -105,7 +106,7 @@ namespace EPUBToPDF.Tests
             File.WriteAllText(bad, "not a zip");
             string good = Epub.Write(folder, "good", new[] { "page", "Only page" });
             using (DialogDriver driver = new DialogDriver())
-            using (MainForm form = Start(driver))
+            using (MainForm form = Start())
             {
                 Priv.Click(AddFiles(form, bad, good), "btn_Next_Click");
                 startconversionToPDF conversion = (startconversionToPDF)Shown(form);
@@ -156,7 +157,7 @@ namespace EPUBToPDF.Tests
                 viewer.Close();
             };
             using (DialogDriver driver = new DialogDriver(DialogResult.OK, readBook))
-            using (MainForm form = Start(driver))
+            using (MainForm form = Start())
             {
                 SelectsourceFile page = AddFiles(form, folder, other);
                 Priv.Click(page, "btn_EPUBview_Click");
@@ -174,7 +175,7 @@ namespace EPUBToPDF.Tests
         public void Closing_asks_and_No_keeps_the_window_open()
         {
             using (DialogDriver driver = new DialogDriver(DialogResult.No))
-            using (MainForm form = Start(driver))
+            using (MainForm form = Start())
             {
                 form.Close();
                 Assert.Equal("Are you sure, you want to close this application?", driver.Alerts.Last());

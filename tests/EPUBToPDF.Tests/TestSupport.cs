@@ -128,7 +128,8 @@ namespace EPUBToPDF.Tests
                 string text = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
                 Assert.Equal(0, process.ExitCode);
-                return text.Split('\f').Take(text.Split('\f').Length - 1).Select(p => p.Replace(" ", "").Replace("\n", "")).ToArray();
+                string[] pages = text.Split('\f');
+                return pages.Take(pages.Length - 1).Select(p => p.Replace(" ", "").Replace("\n", "")).ToArray();
             }
         }
     }
