@@ -204,7 +204,7 @@ namespace BelveVan
 
                 if (dgvEpubFiles.Rows.Count > 0)
                 {
-                    dgvEpubFiles.Rows.RemoveAt(dgvEpubFiles.CurrentCell.RowIndex);
+                    m_dtTable.Rows.Remove(((DataRowView)dgvEpubFiles.CurrentRow.DataBoundItem).Row);
                 }
 
                 if (dgvEpubFiles.Rows.Count <= 0)

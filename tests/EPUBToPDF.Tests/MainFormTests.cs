@@ -86,10 +86,17 @@ namespace EPUBToPDF.Tests
             using (DialogDriver driver = new DialogDriver())
             using (MainForm form = Start())
             {
-                SelectsourceFile page = AddFiles(form, "/books/one.epub", "/books/two.epub");
+                SelectsourceFile page = AddFiles(form, "/books/one.epub", "/books/two.epub", "/books/three.epub");
+                DataTable table = (DataTable)Priv.Get(page, "m_dtTable");
                 page.dgvEpubFiles.CurrentCell = page.dgvEpubFiles.Rows[1].Cells[0];
                 Priv.Click(page, "btn_Remove_Click");
-                Assert.Equal("/books/one.epub", page.dgvEpubFiles.Rows.Cast<DataGridViewRow>().Single().Cells[Message.srcfilepath].Value);
+                Assert.Equal(new[] { "/books/one.epub", "/books/three.epub" }, page.dgvEpubFiles.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[Message.srcfilepath].Value));
+                Assert.Equal(new[] { "/books/one.epub", "/books/three.epub" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+
+                page.dgvEpubFiles.CurrentCell = page.dgvEpubFiles.Rows[0].Cells[0];
+                Priv.Click(page, "btn_Remove_Click");
+                Assert.Equal("/books/three.epub", page.dgvEpubFiles.Rows.Cast<DataGridViewRow>().Single().Cells[Message.srcfilepath].Value);
+                Assert.Equal("/books/three.epub", table.Rows.Cast<DataRow>().Single()[0]);
 
                 Priv.Click(page, "btn_removeall_Click");
                 Assert.Equal(0, page.dgvEpubFiles.RowCount);
