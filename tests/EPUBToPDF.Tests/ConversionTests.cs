@@ -31,7 +31,8 @@ namespace EPUBToPDF.Tests
         public void A_book_becomes_one_stamped_PDF_in_spine_order_and_again_a_numbered_one()
         {
             string folder = Epub.NewFolder();
-            string epub = Epub.Write(folder, "book", new[] { "c", "Chapter one" }, new[] { "a", "Chapter two" }, new[] { "b", "Chapter three" });
+            // Page names that end other page names.
+            string epub = Epub.Write(folder, "book", new[] { "11", "Chapter one" }, new[] { "1", "Chapter two" }, new[] { "21", "Chapter three" });
 
             Assert.True(Convert(epub, folder));
             string[] pages = Epub.PdfPages(Path.Combine(folder, "book.pdf"));
@@ -41,6 +42,11 @@ namespace EPUBToPDF.Tests
 
             Assert.True(Convert(epub, folder));
             Assert.Equal(3, Epub.PdfPages(Path.Combine(folder, "book_1.pdf")).Length);
+
+            // A package file two folders below the book's root.
+            string deep = Epub.Write(folder, "deep", "OPS/book", new[] { "a", "Deep one" }, new[] { "b", "Deep two" });
+            Assert.True(Convert(deep, folder));
+            Assert.Equal(new[] { "Deepone", "Deeptwo" }, Epub.PdfPages(Path.Combine(folder, "deep.pdf")).Select(p => p.Replace("PRINOVEXDEMOVERSION", "")));
             Assert.Empty(Directory.GetDirectories(Path.Combine(Application.StartupPath, "Temp")));
         }
 

@@ -97,17 +97,23 @@ namespace EPUBToPDF.Tests
         /// </summary>
         public static string Write(string folder, string name, params string[][] pages)
         {
+            return Write(folder, name, "OEBPS", pages);
+        }
+
+        /// <summary>The same, with the package file and its pages in the given folder of the book.</summary>
+        public static string Write(string folder, string name, string package, params string[][] pages)
+        {
             string path = Path.Combine(folder, name + ".epub");
             using (ZipFile zip = new ZipFile())
             {
                 zip.AddEntry("mimetype", "application/epub+zip");
-                zip.AddEntry("META-INF/container.xml", "<?xml version=\"1.0\"?><container version=\"1.0\" xmlns=\"urn:oasis:names:tc:opendocument:xmlns:container\"><rootfiles><rootfile full-path=\"OEBPS/content.opf\" media-type=\"application/oebps-package+xml\"/></rootfiles></container>");
+                zip.AddEntry("META-INF/container.xml", "<?xml version=\"1.0\"?><container version=\"1.0\" xmlns=\"urn:oasis:names:tc:opendocument:xmlns:container\"><rootfiles><rootfile full-path=\"" + package + "/content.opf\" media-type=\"application/oebps-package+xml\"/></rootfiles></container>");
                 string manifest = string.Concat(pages.Select(p => "<item id=\"" + p[0] + "\" href=\"Text/" + p[0] + ".xhtml\" media-type=\"application/xhtml+xml\"/>"));
                 string spine = string.Concat(pages.Select(p => "<itemref idref=\"" + p[0] + "\"/>"));
-                zip.AddEntry("OEBPS/content.opf", "<?xml version=\"1.0\"?><package xmlns=\"http://www.idpf.org/2007/opf\" version=\"2.0\"><metadata/><manifest>" + manifest + "</manifest><spine>" + spine + "</spine></package>");
+                zip.AddEntry(package + "/content.opf", "<?xml version=\"1.0\"?><package xmlns=\"http://www.idpf.org/2007/opf\" version=\"2.0\"><metadata/><manifest>" + manifest + "</manifest><spine>" + spine + "</spine></package>");
                 foreach (string[] page in pages)
                 {
-                    zip.AddEntry("OEBPS/Text/" + page[0] + ".xhtml", "<?xml version=\"1.0\"?><html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>" + page[0] + "</title></head><body><p>" + page[1] + "</p></body></html>");
+                    zip.AddEntry(package + "/Text/" + page[0] + ".xhtml", "<?xml version=\"1.0\"?><html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>" + page[0] + "</title></head><body><p>" + page[1] + "</p></body></html>");
                 }
                 zip.Save(path);
             }

@@ -278,7 +278,7 @@ namespace BelveVan
                                         int temppos = m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar);
                                         string complete_path = m_xHTMlPath.Substring(m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar) + 1, m_xHTMlPath.Length - m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar) - 1);
 
-                                        if (m_tempdatarow[m_tempdatacol].ToString().Contains(complete_path))
+                                        if (Path.GetFileName(m_tempdatarow[m_tempdatacol].ToString()).Equals(complete_path))
                                         {
                                             m_tempdatarow[m_tempdatacol] = m_xHTMlPath;
 
@@ -426,7 +426,14 @@ namespace BelveVan
                             int subdircount = dirInfo.GetDirectories().Length;
                             if (subdircount > 0)
                             {
-                                iterateFolders(dirInfo);
+                                foreach (DirectoryInfo subdirInfo in dirInfo.GetDirectories())
+                                {
+                                    DataTable subdirDt = iterateFolders(subdirInfo);
+                                    if (subdirDt.Rows.Count > 0)
+                                    {
+                                        tempDt = subdirDt;
+                                    }
+                                }
                             }
                         }
                         catch (Exception ex)
