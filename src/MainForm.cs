@@ -504,7 +504,7 @@ namespace BelveVan
                                 isSucess = epubcon.setpasswordtoPDF(P_files[i, 0], P_files[i, 1], p_destipath);
                             }
 
-                            if (p_bool)
+                            if (isSucess && p_bool)
                             {
                                 isSucess = epubcon.setpasswordtoPDF(P_files[i, 0], m_password, p_destipath);
                             }
@@ -524,6 +524,8 @@ namespace BelveVan
                         {
                             m_objLog4Net.Error("MainForm :: m_objSetpassword_Initialconversion :: " + ex.Message);
                             m_objLog4Net.Error("Stack Strace :: " + ex.StackTrace);
+                            isReadError = true;
+                            m_objStatusReport.dataGridView1.Rows[i].Cells[Message.coversionstatus].Value = Resources._1336141148_cross;
                         }
                     }
 

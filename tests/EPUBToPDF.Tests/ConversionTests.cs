@@ -14,12 +14,13 @@ namespace EPUBToPDF.Tests
     public class ConversionTests
     {
         // The steps that MainForm.startconversion_Convertfile takes for one book.
-        private static bool Convert(string epub, string destination)
+        private static bool Convert(string epub, string destination, string password = null)
         {
             EPUBConversion conversion = new EPUBConversion();
             try
             {
-                return conversion.Unzipfile(epub) && conversion.getFileptahs(false) && conversion.convertToPDF() && conversion.mergePDF(destination);
+                return conversion.Unzipfile(epub) && conversion.getFileptahs(false) && conversion.convertToPDF() && conversion.mergePDF(destination)
+                    && (password == null || conversion.setpasswordtoPDF(epub, password, destination));
             }
             finally
             {
@@ -66,10 +67,8 @@ namespace EPUBToPDF.Tests
         {
             string folder = Epub.NewFolder();
             string epub = Epub.Write(folder, "locked", new[] { "one", "First" }, new[] { "two", "Second" });
-            Assert.True(Convert(epub, folder));
+            Assert.True(Convert(epub, folder, "s3cret"));
             string pdf = Path.Combine(folder, "locked.pdf");
-
-            Assert.True(new EPUBConversion().setpasswordtoPDF(epub, "s3cret", folder));
 
             // The file holds only the encrypted copy, not the original followed by it.
             Assert.Single(Regex.Matches(File.ReadAllText(pdf, Encoding.GetEncoding(28591)), "%PDF-"));
@@ -78,6 +77,11 @@ namespace EPUBToPDF.Tests
             Assert.ThrowsAny<Exception>(() => PdfReader.Open(pdf, "wrong", PdfDocumentOpenMode.Import));
             Assert.Equal(2, PdfReader.Open(pdf, "s3cret", PdfDocumentOpenMode.Import).PageCount);
             Assert.Equal(new[] { "First", "Second" }, Epub.PdfPages(pdf, "s3cret").Select(p => p.Replace("PRINOVEXDEMOVERSION", "")));
+
+            // Again into the same folder: the numbered PDF takes the new password, the first keeps its own.
+            Assert.True(Convert(epub, folder, "other"));
+            Assert.Equal(2, PdfReader.Open(Path.Combine(folder, "locked_1.pdf"), "other", PdfDocumentOpenMode.Import).PageCount);
+            Assert.Equal(2, PdfReader.Open(pdf, "s3cret", PdfDocumentOpenMode.Import).PageCount);
         }
 
         [Fact]

@@ -132,6 +132,12 @@ namespace EPUBToPDF.Tests
                 Assert.Equal("Close", report.btn_cancel.Text);
                 Assert.Empty(Directory.GetDirectories(Path.Combine(Application.StartupPath, "Temp")));
 
+                // One password for all files: the unreadable book leaves no PDF behind.
+                string locked = Epub.NewFolder();
+                Priv.Set(form, "m_password", "s3cret");
+                Priv.Call(form, "startconversion_Convertfile", new[,] { { bad, "" }, { good, "" } }, locked, true);
+                Assert.Equal(new[] { Path.Combine(locked, "good.pdf") }, Directory.GetFiles(locked));
+
                 // Toolbar "EPUB to PDF": a fresh selection page whose Next works.
                 ToolStripButton epubToPdf = (ToolStripButton)Priv.Get(form, "btn_toolStripEPUBtoPDF");
                 Assert.True(epubToPdf.Enabled);

@@ -69,6 +69,7 @@ namespace BelveVan
         private List<string> htmlpages;
         private List<string> m_xhtmlPATH;
         private List<string> m_PDFpathList;
+        private string m_PDFdestPath;
         
         public List<string> f_htmlpathList;
         public DataTable m_ContentTable;
@@ -674,6 +675,7 @@ namespace BelveVan
                     }
                 }
 
+                m_PDFdestPath = p_destiFilePath;
                 FileStream fs = new FileStream(p_destiFilePath, FileMode.Create, FileAccess.ReadWrite);
                 PdfWriter writer = PdfWriter.GetInstance(document, fs);
                 writer.PageEvent = new PdfPageEventHelper();
@@ -787,7 +789,7 @@ namespace BelveVan
                 string filename = Path.GetFileName(p_file);
                 filename = filename.Substring(0, filename.LastIndexOf('.'));
 
-                string pdfdest = Path.Combine(p_destipath, filename + ".pdf");
+                string pdfdest = m_PDFdestPath ?? Path.Combine(p_destipath, filename + ".pdf");
 
                 //Open the PDF.
                 Stream input = new FileStream(pdfdest, FileMode.OpenOrCreate,
