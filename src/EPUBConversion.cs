@@ -46,10 +46,10 @@ namespace BelveVan
            
             m_dtIMGdetails = new DataTable();
             htmlpages = new List<string>();
-            m_xhtmlPATH = new List<string>();
+            m_xhtmlPathList = new List<string>();
             m_PDFpathList = new List<string>();
             f_htmlpathList = new List<string>();
-            font_COllection = new InstalledFontCollection();
+            font_Collection = new InstalledFontCollection();
 
         }
 
@@ -65,15 +65,15 @@ namespace BelveVan
         private DataTable m_dtIMGdetails;
         Document pdfdoc;
         DirectoryInfo tempfolder = null;
-        private string str_tempFOldPath;
+        private string str_tempFolderPath;
         private List<string> htmlpages;
-        private List<string> m_xhtmlPATH;
+        private List<string> m_xhtmlPathList;
         private List<string> m_PDFpathList;
         private string m_PDFdestPath;
         
         public List<string> f_htmlpathList;
         public DataTable m_ContentTable;
-        private InstalledFontCollection font_COllection;
+        private InstalledFontCollection font_Collection;
         public static log4net.ILog m_objLog4Net;
         #endregion
 
@@ -118,7 +118,7 @@ namespace BelveVan
                                     AppFold_path = null;
                                     AppFold_path = filPath;
                                     tempfolder = Directory.CreateDirectory(AppFold_path);
-                                    str_tempFOldPath = tempfolder.FullName.ToString();
+                                    str_tempFolderPath = tempfolder.FullName.ToString();
                                     break;
                                 }
                                 else
@@ -137,7 +137,7 @@ namespace BelveVan
                     else
                     {
                         tempfolder = Directory.CreateDirectory(AppFold_path);
-                        str_tempFOldPath = tempfolder.FullName.ToString();
+                        str_tempFolderPath = tempfolder.FullName.ToString();
                     }
 
                     string baseFullPath = Path.GetFullPath(AppFold_path).TrimEnd('\\') + "\\";
@@ -152,7 +152,7 @@ namespace BelveVan
                         entry.Extract(AppFold_path);
                     }
 
-                    str_tempFOldPath = Application.StartupPath + tempfolder.Name.ToString();
+                    str_tempFolderPath = Application.StartupPath + tempfolder.Name.ToString();
 
                 }
 
@@ -177,7 +177,7 @@ namespace BelveVan
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        public bool getFileptahs(bool p_bool)
+        public bool getFilepaths(bool p_bool)
         {
             bool result = false;
 
@@ -264,7 +264,7 @@ namespace BelveVan
 
             try
             {
-                foreach (string m_xHTMlPath in m_xhtmlPATH)
+                foreach (string m_xhtmlPath in m_xhtmlPathList)
                 {
                     try
                     {
@@ -276,12 +276,12 @@ namespace BelveVan
                                 {
                                     if (m_tempdatacol.ColumnName.Equals("link"))
                                     {
-                                        int temppos = m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar);
-                                        string complete_path = m_xHTMlPath.Substring(m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar) + 1, m_xHTMlPath.Length - m_xHTMlPath.LastIndexOf(Path.DirectorySeparatorChar) - 1);
+                                        int temppos = m_xhtmlPath.LastIndexOf(Path.DirectorySeparatorChar);
+                                        string complete_path = m_xhtmlPath.Substring(m_xhtmlPath.LastIndexOf(Path.DirectorySeparatorChar) + 1, m_xhtmlPath.Length - m_xhtmlPath.LastIndexOf(Path.DirectorySeparatorChar) - 1);
 
                                         if (Path.GetFileName(m_tempdatarow[m_tempdatacol].ToString()).Equals(complete_path))
                                         {
-                                            m_tempdatarow[m_tempdatacol] = m_xHTMlPath;
+                                            m_tempdatarow[m_tempdatacol] = m_xhtmlPath;
 
                                             break;
                                         }
@@ -320,7 +320,7 @@ namespace BelveVan
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        private DataTable iterateFolders(DirectoryInfo dirINFORMATION)
+        private DataTable iterateFolders(DirectoryInfo dirInformation)
         {
             FileInfo[] tempFileinfoarray = null;
             FileInfo[] filearrayinfo = null;
@@ -333,11 +333,11 @@ namespace BelveVan
             try
             {
                 //get the array of directory information
-                DirectoryInfo[] dirInfoArray = dirINFORMATION.GetDirectories();
+                DirectoryInfo[] dirInfoArray = dirInformation.GetDirectories();
                 int i = dirInfoArray.Length;
-                if (dirINFORMATION.GetFiles().Length > 0)
+                if (dirInformation.GetFiles().Length > 0)
                 {
-                    filearrayinfo = dirINFORMATION.GetFiles("*.*");
+                    filearrayinfo = dirInformation.GetFiles("*.*");
                     if (filearrayinfo.Length >= 0)
                     {
                         foreach (FileInfo fileInfoobj in filearrayinfo)
@@ -351,7 +351,7 @@ namespace BelveVan
                                 }
                                 else if (fileInfoobj.Extension.Equals(".xhtml") || fileInfoobj.Extension.Equals(".htm") || fileInfoobj.Extension.Equals(".html"))
                                 {
-                                    m_xhtmlPATH.Add(fileInfoobj.FullName.ToString());
+                                    m_xhtmlPathList.Add(fileInfoobj.FullName.ToString());
                                 }
                                 else if (fileInfoobj.Extension.Equals(".jpeg") || fileInfoobj.Extension.Equals(".png") || fileInfoobj.Extension.Equals("bmp") || fileInfoobj.Extension.Equals(".gif") || fileInfoobj.Extension.Equals(".jpg"))
                                 {
@@ -398,7 +398,7 @@ namespace BelveVan
                                         }
                                         else if (fileInfoobj.Extension.Equals(".xhtml") || fileInfoobj.Extension.Equals(".htm") || fileInfoobj.Extension.Equals(".html"))
                                         {
-                                            m_xhtmlPATH.Add(fileInfoobj.FullName.ToString());
+                                            m_xhtmlPathList.Add(fileInfoobj.FullName.ToString());
                                         }
                                         else if (fileInfoobj.Extension.Equals(".jpeg") || fileInfoobj.Extension.Equals(".png") || fileInfoobj.Extension.Equals("bmp") || fileInfoobj.Extension.Equals(".gif") || fileInfoobj.Extension.Equals(".jpg"))
                                         {
@@ -463,9 +463,9 @@ namespace BelveVan
         private DataTable readOPFFile(string opffilepath)
         {
             int index = 0;
-            DataTable m_dt1 = new DataTable();
+            DataTable m_dtSpine = new DataTable();
             List<string> tempList = new List<string>();
-            ListDictionary students = new ListDictionary();
+            ListDictionary manifestItems = new ListDictionary();
             StreamReader rdr = null;
             HtmlAgilityPack.HtmlDocument doc = null;
             try
@@ -514,7 +514,7 @@ namespace BelveVan
                             {
                                 if ((node.Attributes.Contains("id")) && (node.Attributes.Contains("href")) && node.Attributes["id"] != null && node.Attributes["href"] != null)
                                 {
-                                    students.Add(node.Attributes["id"].Value.ToString(), node.Attributes["href"].Value.ToString());
+                                    manifestItems.Add(node.Attributes["id"].Value.ToString(), node.Attributes["href"].Value.ToString());
 
                                 }
                             }
@@ -532,19 +532,19 @@ namespace BelveVan
                     m_objLog4Net.Error("EpubConversion Class::readOPFFile(string) :" + ex.Message);
                     m_objLog4Net.Error("StackTrace: " + ex.Message);
                 }
-                m_dt1.Columns.Add("index", typeof(System.String));
-                m_dt1.Columns.Add("id", typeof(System.String));
-                m_dt1.Columns.Add("link", typeof(System.String));
+                m_dtSpine.Columns.Add("index", typeof(System.String));
+                m_dtSpine.Columns.Add("id", typeof(System.String));
+                m_dtSpine.Columns.Add("link", typeof(System.String));
 
                 foreach (string temp in tempList)
                 {
                     try
                     {
-                        foreach (DictionaryEntry de in students)
+                        foreach (DictionaryEntry de in manifestItems)
                         {
                             if (de.Key.Equals(temp))
                             {
-                                m_dt1.Rows.Add(new Object[] { temp, de.Key, de.Value.ToString() });
+                                m_dtSpine.Rows.Add(new Object[] { temp, de.Key, de.Value.ToString() });
                                 break;
                             }
                         }
@@ -561,7 +561,7 @@ namespace BelveVan
                 m_objLog4Net.Error("EpubConversion Class::readOPFFile(string) :" + ex.Message);
                 m_objLog4Net.Error("StackTrace: " + ex.Message);
             }
-            return m_dt1;
+            return m_dtSpine;
 
         }
 
@@ -655,12 +655,12 @@ namespace BelveVan
                 Document document = new Document();
 
                 string tempName = pdfname;
-                string tempPah = p_destiFilePath;
+                string tempPath = p_destiFilePath;
                 p_destiFilePath = Path.Combine(p_destiFilePath, pdfname + ".pdf");
                 while (File.Exists(p_destiFilePath))
                 {
 
-                    string newfilepath = Path.Combine(tempPah, tempName + "_" + Convert.ToString(index) + ".pdf");
+                    string newfilepath = Path.Combine(tempPath, tempName + "_" + Convert.ToString(index) + ".pdf");
 
                     if (!File.Exists(newfilepath))
                     {

@@ -125,15 +125,15 @@ namespace BelveVan
 		/// <param name="e"></param>
 		private void btn_nxt_Click(object sender, System.EventArgs e)
 		{
-			string l_filename = txtbx_pageNo.Text.Substring(0, txtbx_pageNo.Text.LastIndexOf('/'));
+			string l_pageNo = txtbx_pageNo.Text.Substring(0, txtbx_pageNo.Text.LastIndexOf('/'));
 			string l_pageCount;
 			l_pageCount = m_HTMLPathList.Count.ToString();
-			if (l_filename != l_pageCount)
+			if (l_pageNo != l_pageCount)
 			{
-				if (l_filename != m_HTMLPathList.Count.ToString())
+				if (l_pageNo != m_HTMLPathList.Count.ToString())
 			{
-				generateview(m_HTMLPathList[Convert.ToInt32(l_filename)].ToString());
-				txtbx_pageNo.Text = (Convert.ToInt32(l_filename) + 1).ToString()+ "/" + m_HTMLPathList.Count.ToString();
+				generateview(m_HTMLPathList[Convert.ToInt32(l_pageNo)].ToString());
+				txtbx_pageNo.Text = (Convert.ToInt32(l_pageNo) + 1).ToString()+ "/" + m_HTMLPathList.Count.ToString();
 
 			}
 		}
@@ -141,17 +141,17 @@ namespace BelveVan
 
 		private void btn_previous_Click_1(object sender, System.EventArgs e)
 		{
-			string l_filename =  txtbx_pageNo.Text.Substring(0, txtbx_pageNo.Text.LastIndexOf('/'));
+			string l_pageNo =  txtbx_pageNo.Text.Substring(0, txtbx_pageNo.Text.LastIndexOf('/'));
 			int count;
 			count=m_HTMLPathList.Count;
 			string l_pageCount= count.ToString();
 
-            if(l_filename != "1"+"")
+            if(l_pageNo != "1"+"")
             {
                
 
-			generateview(m_HTMLPathList[Convert.ToInt32(l_filename) - 2].ToString());
-			txtbx_pageNo.Text = (Convert.ToInt32(l_filename) - 1).ToString()+ "/" + m_HTMLPathList.Count.ToString();
+			generateview(m_HTMLPathList[Convert.ToInt32(l_pageNo) - 2].ToString());
+			txtbx_pageNo.Text = (Convert.ToInt32(l_pageNo) - 1).ToString()+ "/" + m_HTMLPathList.Count.ToString();
 
 
 

@@ -45,9 +45,9 @@ namespace BelveVan
             bool m_isFullVersion;
             int _CurrentStep;
             
-            List<string> xhtmlPATH = new List<string>();
+            List<string> xhtmlPathList = new List<string>();
             DataTable m_dtTable = new DataTable();
-            SelectsourceFile objSELECTfileUserContrl;
+            SelectsourceFile objSelectFileUserControl;
             private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
             private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
             startconversionToPDF m_objStartConvToPDF;
@@ -87,13 +87,13 @@ namespace BelveVan
                     Thread.Sleep(1500);
                     splsh.Close();
 
-                    if (objSELECTfileUserContrl == null)
+                    if (objSelectFileUserControl == null)
                     {
-                        objSELECTfileUserContrl = new SelectsourceFile();
+                        objSelectFileUserControl = new SelectsourceFile();
                     }
 
-                    this.panel_bottom.Controls.Add(objSELECTfileUserContrl);
-                    objSELECTfileUserContrl.Dock = DockStyle.Fill;
+                    this.panel_bottom.Controls.Add(objSelectFileUserControl);
+                    objSelectFileUserControl.Dock = DockStyle.Fill;
 
                     m_objLog4Net.Info("===============================PrinoVex EPUB To PDF Conversion================================");
                     m_objLog4Net.Info(DateTime.Now.ToLocalTime().ToString());
@@ -119,7 +119,7 @@ namespace BelveVan
                     }
 
 
-                    objSELECTfileUserContrl.regEvents += new SelectsourceFile.registerevents(SlectSRCFile_regEvents);
+                    objSelectFileUserControl.regEvents += new SelectsourceFile.registerevents(SlectSRCFile_regEvents);
                     SlectSRCFile_regEvents();
                 }
                 catch (Exception ex)
@@ -133,9 +133,9 @@ namespace BelveVan
             {
                 try
                 {
-                    objSELECTfileUserContrl.SrcFileNextBtnclick += new SelectsourceFile.SelctSRCNextbuttonclick(m_objSlectSRCFile_Nextbtnclick);
-                    objSELECTfileUserContrl.showepubviwerform += new SelectsourceFile.showepubviewer(m_objSlectSRCFile_showepubviwerform);
-                    objSELECTfileUserContrl.dgvEpubFiles.CellClick += new DataGridViewCellEventHandler(epubGridView_CellContentClick);
+                    objSelectFileUserControl.SrcFileNextBtnclick += new SelectsourceFile.SelctSRCNextbuttonclick(m_objSlectSRCFile_Nextbtnclick);
+                    objSelectFileUserControl.showepubviwerform += new SelectsourceFile.showepubviewer(m_objSlectSRCFile_showepubviwerform);
+                    objSelectFileUserControl.dgvEpubFiles.CellClick += new DataGridViewCellEventHandler(epubGridView_CellContentClick);
                 }
                 catch (Exception ex)
                 {
@@ -192,7 +192,7 @@ namespace BelveVan
                   
                     EPUBConversion epubcon = new EPUBConversion();
                   
-                    isSucess = epubcon.Unzipfile(Convert.ToString(objSELECTfileUserContrl.dgvEpubFiles.Rows[this.rowindex].Cells[Message.srcfilepath].Value)) && epubcon.getFileptahs(false);
+                    isSucess = epubcon.Unzipfile(Convert.ToString(objSelectFileUserControl.dgvEpubFiles.Rows[this.rowindex].Cells[Message.srcfilepath].Value)) && epubcon.getFilepaths(false);
 
                     if (isSucess)
                     {
@@ -219,10 +219,10 @@ namespace BelveVan
                 {
                     this.btn_toolStripEPUBtoPDF.Enabled = false;
                     panel_bottom.Controls.Clear();
-                    objSELECTfileUserContrl = new SelectsourceFile();
-                    objSELECTfileUserContrl.Dock = DockStyle.Fill;
-                    this.panel_bottom.Controls.Add(objSELECTfileUserContrl);
-                    objSELECTfileUserContrl.regEvents += new SelectsourceFile.registerevents(SlectSRCFile_regEvents);
+                    objSelectFileUserControl = new SelectsourceFile();
+                    objSelectFileUserControl.Dock = DockStyle.Fill;
+                    this.panel_bottom.Controls.Add(objSelectFileUserControl);
+                    objSelectFileUserControl.regEvents += new SelectsourceFile.registerevents(SlectSRCFile_regEvents);
                     SlectSRCFile_regEvents();
                 }
                 catch (Exception ex)
@@ -241,13 +241,13 @@ namespace BelveVan
             {
                 try
                 {
-                    if (objSELECTfileUserContrl.dgvEpubFiles.RowCount <= 0)
+                    if (objSelectFileUserControl.dgvEpubFiles.RowCount <= 0)
                     {
                         Util.ShowAlert(Message.companyName, Message.productName, "Please select EPUB file to proceed.", Choice.OK, IconType.INFORMATION);
                     }
                     else
                     {
-                        if (objSELECTfileUserContrl.dgvEpubFiles.RowCount > 0)
+                        if (objSelectFileUserControl.dgvEpubFiles.RowCount > 0)
                         {
                             
 
@@ -256,12 +256,12 @@ namespace BelveVan
                             m_objStartConvToPDF.Dock = DockStyle.Fill;
                             panel_bottom.Controls.Add(m_objStartConvToPDF);
 
-                            for (int i = 0; i < objSELECTfileUserContrl.dgvEpubFiles.RowCount; i++)
+                            for (int i = 0; i < objSelectFileUserControl.dgvEpubFiles.RowCount; i++)
                             {
                                 try
                                 {
                                     m_objStartConvToPDF.dataGridView.Rows.Add();
-                                    m_objStartConvToPDF.dataGridView.Rows[i].Cells[Message.selectedfilepath].Value = objSELECTfileUserContrl.dgvEpubFiles.Rows[i].Cells[Message.srcfilepath].Value;
+                                    m_objStartConvToPDF.dataGridView.Rows[i].Cells[Message.selectedfilepath].Value = objSelectFileUserControl.dgvEpubFiles.Rows[i].Cells[Message.srcfilepath].Value;
                                 }
                                 catch (Exception ex)
                                 {
@@ -304,8 +304,8 @@ namespace BelveVan
                 try
                 {
                     panel_bottom.Controls.Clear();
-                    this.panel_bottom.Controls.Add(objSELECTfileUserContrl);
-                    objSELECTfileUserContrl.Dock = DockStyle.Fill;
+                    this.panel_bottom.Controls.Add(objSelectFileUserControl);
+                    objSelectFileUserControl.Dock = DockStyle.Fill;
                 }
                 catch (Exception ex)
                 {
@@ -346,7 +346,7 @@ namespace BelveVan
                         }
                     }
 
-                    m_objStatusReport.clsoingapplication += new StatusReport.closeapplication(m_objStatusReport_closeapplication);
+                    m_objStatusReport.closingapplication += new StatusReport.closeapplication(m_objStatusReport_closeapplication);
                 }
                 catch (Exception ex)
                 {
@@ -486,7 +486,7 @@ namespace BelveVan
                             isSucess = epubcon.Unzipfile(P_files[i, 0]);
                             if (isSucess)
                             {
-                                isSucess = epubcon.getFileptahs(false);
+                                isSucess = epubcon.getFilepaths(false);
                             }
 
                             if (isSucess)

@@ -112,12 +112,12 @@ namespace BelveVan
                         objlogger.Info("Program::AlreadyRunning()::Inside if (arrProcesses[i].Id != me.Id)");
                         if (arrProcesses.Length >= 2)
                         {
-                            foreach (Process intProcess in arrProcesses)
+                            foreach (Process process in arrProcesses)
                             {
                                 try
                                 {
                                     objlogger.Info("Program::AlreadyRunning()::Inside foreach");
-                                    hWnd = intProcess.MainWindowHandle;//mainWindowHandle method returns nonzero or intPtr.zero
+                                    hWnd = process.MainWindowHandle;//mainWindowHandle method returns nonzero or intPtr.zero
                                     if ((hWnd != IntPtr.Zero))
                                     {
                                         objlogger.Info("Program::AlreadyRunning()::Inside if (hWnd != IntPtr.Zero) ");

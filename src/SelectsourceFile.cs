@@ -25,7 +25,7 @@ namespace BelveVan
 		public DataGridView dgvEpubFiles;
 		private Button btn_addfolder;
 		private Button btn_removeall;
-		private int rowcount;
+		private int rowindex;
         public delegate void SelctSRCCancelbuttonclick();
         public delegate void SelctSRCNextbuttonclick();
 		//register the events to register the browse and remove
@@ -36,7 +36,7 @@ namespace BelveVan
 		private DataTable m_dtTable;
 		public static ILog m_objLog4Net = LogManager.GetLogger("EPUB_Migrator");
 		private SelctSRCNextbuttonclick SrcNextbtnhandler;
-		private SelctSRCCancelbuttonclick SrCCancelbtnhandler;
+		private SelctSRCCancelbuttonclick SrcCancelbtnhandler;
 		private showepubviewer EPUBviwerhandler;
 		private registerevents regevents;
 		
@@ -49,8 +49,8 @@ namespace BelveVan
 		//fire an event of cancel click
 		public event SelctSRCCancelbuttonclick SrcFileCancelBtnclick
 		{
-			add { SrCCancelbtnhandler += value; }
-			remove { SrCCancelbtnhandler -= value; }
+			add { SrcCancelbtnhandler += value; }
+			remove { SrcCancelbtnhandler -= value; }
 		}
 
 		public event showepubviewer showepubviwerform
@@ -232,7 +232,7 @@ namespace BelveVan
             try
             {
                 //using the delegate to give the function call to the subscriber to find out which button is clicked
-                SrCCancelbtnhandler();
+                SrcCancelbtnhandler();
             }
 
             catch (Exception ex)
@@ -285,7 +285,7 @@ namespace BelveVan
             try
             {
 
-                rowcount = e.RowIndex;
+                rowindex = e.RowIndex;
                 m_rowselect = true;
 
             }

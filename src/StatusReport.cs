@@ -13,7 +13,7 @@ namespace BelveVan
     {
         private IContainer components;
         private DataGridViewTextBoxColumn FileName;
-        private Label lbl_datagirdview;
+        private Label lbl_datagridview;
         public Button btn_cancel;
         public DataGridView dataGridView1;
         public Panel panel_belwDGV;
@@ -29,7 +29,7 @@ namespace BelveVan
         private Timer timer2;
         public static ILog m_objLog4Net = LogManager.GetLogger("EPUB_Migrator");
 
-        public event closeapplication clsoingapplication;
+        public event closeapplication closingapplication;
 
         public StatusReport()
         {
@@ -43,7 +43,7 @@ namespace BelveVan
         {
             try
             {
-                this.clsoingapplication();
+                this.closingapplication();
             }
             catch (Exception exception)
             {
@@ -98,7 +98,7 @@ namespace BelveVan
             this.dataGridView1 = new DataGridView();
             this.FileName = new DataGridViewTextBoxColumn();
             this.status = new DataGridViewImageColumn();
-            this.lbl_datagirdview = new Label();
+            this.lbl_datagridview = new Label();
             this.panel_abvDGV = new Panel();
             this.panel_belwDGV = new Panel();
             this.panel_bottom = new Panel();
@@ -151,7 +151,7 @@ namespace BelveVan
             this.panel_middle.BackgroundImage = Properties.Resources.back;
             this.panel_middle.BackgroundImageLayout = ImageLayout.Stretch;
             this.panel_middle.Controls.Add(this.dataGridView1);
-            this.panel_middle.Controls.Add(this.lbl_datagirdview);
+            this.panel_middle.Controls.Add(this.lbl_datagridview);
             this.panel_middle.Dock = DockStyle.Fill;
             this.panel_middle.Location = new Point(0, 0x45);
             this.panel_middle.Margin = new Padding(0);
@@ -210,11 +210,11 @@ namespace BelveVan
             this.status.ReadOnly = true;
             this.status.Resizable = DataGridViewTriState.True;
             this.status.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.lbl_datagirdview.AutoSize = true;
-            this.lbl_datagirdview.Location = new Point(14, 30);
-            this.lbl_datagirdview.Name = "lbl_datagirdview";
-            this.lbl_datagirdview.Size = new Size(0, 13);
-            this.lbl_datagirdview.TabIndex = 2;
+            this.lbl_datagridview.AutoSize = true;
+            this.lbl_datagridview.Location = new Point(14, 30);
+            this.lbl_datagridview.Name = "lbl_datagridview";
+            this.lbl_datagridview.Size = new Size(0, 13);
+            this.lbl_datagridview.TabIndex = 2;
             this.panel_abvDGV.BackgroundImage = Properties.Resources.back;
             this.panel_abvDGV.BackgroundImageLayout = ImageLayout.Stretch;
             this.panel_abvDGV.Cursor = Cursors.WaitCursor;

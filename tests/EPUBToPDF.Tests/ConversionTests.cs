@@ -19,7 +19,7 @@ namespace EPUBToPDF.Tests
             EPUBConversion conversion = new EPUBConversion();
             try
             {
-                return conversion.Unzipfile(epub) && conversion.getFileptahs(false) && conversion.convertToPDF() && conversion.mergePDF(destination)
+                return conversion.Unzipfile(epub) && conversion.getFilepaths(false) && conversion.convertToPDF() && conversion.mergePDF(destination)
                     && (password == null || conversion.setpasswordtoPDF(epub, password, destination));
             }
             finally

@@ -22,7 +22,7 @@ namespace EPUBToPDF.Tests
 
         private static SelectsourceFile SelectionPage(MainForm form)
         {
-            return (SelectsourceFile)Priv.Get(form, "objSELECTfileUserContrl");
+            return (SelectsourceFile)Priv.Get(form, "objSelectFileUserControl");
         }
 
         // Adds the files to the selection page's list as its Browse button does.
