@@ -118,7 +118,7 @@ namespace BelveVan
                                     AppFold_path = null;
                                     AppFold_path = filPath;
                                     tempfolder = Directory.CreateDirectory(AppFold_path);
-                                    str_tempFolderPath = tempfolder.FullName.ToString();
+                                    str_tempFolderPath = tempfolder.FullName;
                                     break;
                                 }
                                 else
@@ -137,7 +137,7 @@ namespace BelveVan
                     else
                     {
                         tempfolder = Directory.CreateDirectory(AppFold_path);
-                        str_tempFolderPath = tempfolder.FullName.ToString();
+                        str_tempFolderPath = tempfolder.FullName;
                     }
 
                     string baseFullPath = Path.GetFullPath(AppFold_path).TrimEnd('\\') + "\\";
@@ -152,7 +152,7 @@ namespace BelveVan
                         entry.Extract(AppFold_path);
                     }
 
-                    str_tempFolderPath = Application.StartupPath + tempfolder.Name.ToString();
+                    str_tempFolderPath = Application.StartupPath + tempfolder.Name;
 
                 }
 
@@ -213,8 +213,6 @@ namespace BelveVan
 
         public bool showEPUBFile(bool p_boolval, int p_rowindex)
         {
-            int var = m_ContentTable.Rows.Count;
-
             try
             {
                 foreach (DataRow m_tempdatarow in m_ContentTable.Rows)
@@ -276,7 +274,6 @@ namespace BelveVan
                                 {
                                     if (m_tempdatacol.ColumnName.Equals("link"))
                                     {
-                                        int temppos = m_xhtmlPath.LastIndexOf(Path.DirectorySeparatorChar);
                                         string complete_path = m_xhtmlPath.Substring(m_xhtmlPath.LastIndexOf(Path.DirectorySeparatorChar) + 1, m_xhtmlPath.Length - m_xhtmlPath.LastIndexOf(Path.DirectorySeparatorChar) - 1);
 
                                         if (Path.GetFileName(m_tempdatarow[m_tempdatacol].ToString()).Equals(complete_path))
@@ -346,17 +343,16 @@ namespace BelveVan
                             {
                                 if (fileInfoobj.Extension.Equals(".opf"))
                                 {
-                                    opf_name = fileInfoobj.FullName.ToString();
+                                    opf_name = fileInfoobj.FullName;
                                     tempDt = readOPFFile(opf_name);
                                 }
                                 else if (fileInfoobj.Extension.Equals(".xhtml") || fileInfoobj.Extension.Equals(".htm") || fileInfoobj.Extension.Equals(".html"))
                                 {
-                                    m_xhtmlPathList.Add(fileInfoobj.FullName.ToString());
+                                    m_xhtmlPathList.Add(fileInfoobj.FullName);
                                 }
                                 else if (fileInfoobj.Extension.Equals(".jpeg") || fileInfoobj.Extension.Equals(".png") || fileInfoobj.Extension.Equals("bmp") || fileInfoobj.Extension.Equals(".gif") || fileInfoobj.Extension.Equals(".jpg"))
                                 {
-                                    string temppathimg = Convert.ToString(fileInfoobj.FullName.ToString());
-                                    string temnname = fileInfoobj.Name.ToString();
+                                    string temppathimg = fileInfoobj.FullName;
                                     if (string.IsNullOrEmpty(temppathimg))
                                     { }
                                     else
@@ -384,7 +380,6 @@ namespace BelveVan
                             //I/O Process : Get the file info array as list of items and files
                             tempFileinfoarray = dirInfo.GetFiles();
 
-                            int intfilecount = tempFileinfoarray.Length;
                             if (tempFileinfoarray.Length > 0)
                             {
                                 foreach (FileInfo fileInfoobj in tempFileinfoarray)
@@ -393,17 +388,16 @@ namespace BelveVan
                                     {
                                         if (fileInfoobj.Extension.Equals(".opf"))
                                         {
-                                            opf_name = fileInfoobj.FullName.ToString();
+                                            opf_name = fileInfoobj.FullName;
                                             tempDt = readOPFFile(opf_name);
                                         }
                                         else if (fileInfoobj.Extension.Equals(".xhtml") || fileInfoobj.Extension.Equals(".htm") || fileInfoobj.Extension.Equals(".html"))
                                         {
-                                            m_xhtmlPathList.Add(fileInfoobj.FullName.ToString());
+                                            m_xhtmlPathList.Add(fileInfoobj.FullName);
                                         }
                                         else if (fileInfoobj.Extension.Equals(".jpeg") || fileInfoobj.Extension.Equals(".png") || fileInfoobj.Extension.Equals("bmp") || fileInfoobj.Extension.Equals(".gif") || fileInfoobj.Extension.Equals(".jpg"))
                                         {
-                                            string temppathimg = Convert.ToString(fileInfoobj.FullName.ToString());
-                                            string temnname = fileInfoobj.Name.ToString();
+                                            string temppathimg = fileInfoobj.FullName;
                                             if (string.IsNullOrEmpty(temppathimg))
                                             { }
                                             else
@@ -485,7 +479,7 @@ namespace BelveVan
                                 if (node.Attributes.Contains("idref") && node.Attributes["idref"] != null)
                                 {
 
-                                    tempList.Add(node.Attributes["idref"].Value.ToString());
+                                    tempList.Add(node.Attributes["idref"].Value);
                                     index = index + 1;
                                 }
                             }
@@ -514,7 +508,7 @@ namespace BelveVan
                             {
                                 if ((node.Attributes.Contains("id")) && (node.Attributes.Contains("href")) && node.Attributes["id"] != null && node.Attributes["href"] != null)
                                 {
-                                    manifestItems.Add(node.Attributes["id"].Value.ToString(), node.Attributes["href"].Value.ToString());
+                                    manifestItems.Add(node.Attributes["id"].Value, node.Attributes["href"].Value);
 
                                 }
                             }
@@ -612,7 +606,6 @@ namespace BelveVan
                                 }
                                 catch (Exception ex)
                                 {
-                                    ex.Data.ToString();
                                     m_objLog4Net.Error("EpubConversion Class::convertToPDF() :" + ex.Message);
                                     m_objLog4Net.Error("StackTrace: " + ex.Message);
                                 }

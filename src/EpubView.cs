@@ -132,7 +132,7 @@ namespace BelveVan
 			{
 				if (l_pageNo != m_HTMLPathList.Count.ToString())
 			{
-				generateview(m_HTMLPathList[Convert.ToInt32(l_pageNo)].ToString());
+				generateview(m_HTMLPathList[Convert.ToInt32(l_pageNo)]);
 				txtbx_pageNo.Text = (Convert.ToInt32(l_pageNo) + 1).ToString()+ "/" + m_HTMLPathList.Count.ToString();
 
 			}
@@ -142,15 +142,12 @@ namespace BelveVan
 		private void btn_previous_Click_1(object sender, System.EventArgs e)
 		{
 			string l_pageNo =  txtbx_pageNo.Text.Substring(0, txtbx_pageNo.Text.LastIndexOf('/'));
-			int count;
-			count=m_HTMLPathList.Count;
-			string l_pageCount= count.ToString();
 
-            if(l_pageNo != "1"+"")
+            if(l_pageNo != "1")
             {
                
 
-			generateview(m_HTMLPathList[Convert.ToInt32(l_pageNo) - 2].ToString());
+			generateview(m_HTMLPathList[Convert.ToInt32(l_pageNo) - 2]);
 			txtbx_pageNo.Text = (Convert.ToInt32(l_pageNo) - 1).ToString()+ "/" + m_HTMLPathList.Count.ToString();
 
 

@@ -384,7 +384,7 @@ namespace BelveVan
                     int per = 0;
                     m_Statuscnt = m_Statuscnt + 1;
                     per = m_Statuscnt;
-                    float getper = ((float)per / (float)m_objStatusReport.dataGridView1.Rows.Count);
+                    float getper = ((float)per / m_objStatusReport.dataGridView1.Rows.Count);
                 }
                 catch (Exception ex)
                 {

@@ -89,7 +89,7 @@ namespace BelveVan
                 }
                 else if (this.txtbox_pass.Text.Equals(this.txtbox_confirmpass.Text))
                 {
-                    this.m_sendPassword(this.txtbox_confirmpass.Text.ToString());
+                    this.m_sendPassword(this.txtbox_confirmpass.Text);
                     this.m_boolval = true;
                     base.Close();
                 }

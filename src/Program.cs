@@ -49,14 +49,14 @@ namespace BelveVan
 
 
 
-            IntPtr a = new IntPtr(0);
-            IntPtr mutex = new IntPtr(0);
+            IntPtr mutexAttributes = IntPtr.Zero;
+            IntPtr mutex = IntPtr.Zero;
 
             bool flag = false;
             try
             {
 
-                mutex = CreateMutex(a, true, "EPUB to PDF");
+                mutex = CreateMutex(mutexAttributes, true, "EPUB to PDF");
                 objlogger.Info("Class :: Program::methode:: Main::After CreateMutex");
                 if (mutex != IntPtr.Zero)
                 {
@@ -87,7 +87,7 @@ namespace BelveVan
             }
             finally
             {
-                if (mutex != (IntPtr)0)
+                if (mutex != IntPtr.Zero)
                 {
                     ReleaseMutex(mutex);
                 }

@@ -76,9 +76,9 @@ namespace BelveVan
 
 			btn_Removefile.Enabled = false;
 
-			m_dtTable.Columns.Add("File Path", typeof(string));
-			m_dtTable.Columns.Add("Status", typeof(string));
-			m_dtTable.Columns[0].Unique = true;
+			m_dtTable.Columns.Add(Message.srcfilepath, typeof(string));
+			m_dtTable.Columns.Add(Message.filestaus, typeof(string));
+			m_dtTable.Columns[Message.srcfilepath].Unique = true;
 			btn_removeall.Enabled = false;
 
 
@@ -160,8 +160,8 @@ namespace BelveVan
                     {
                         Application.DoEvents();
                         _dtRow = m_dtTable.NewRow();
-                        _dtRow[0] = _file;
-                        _dtRow[1] = "Queued";
+                        _dtRow[Message.srcfilepath] = _file;
+                        _dtRow[Message.filestaus] = "Queued";
                         m_dtTable.Rows.Add(_dtRow);
 
                         dgvEpubFiles.DataSource = m_dtTable;
@@ -331,7 +331,7 @@ namespace BelveVan
                             {
 
                                 _dtRow = m_dtTable.NewRow();
-                                _dtRow[Message.srcfilepath] = _allFiles[i].ToString();
+                                _dtRow[Message.srcfilepath] = _allFiles[i];
                                 _dtRow[Message.filestaus] = "Queued";
                                 m_dtTable.Rows.Add(_dtRow);
 
@@ -366,9 +366,9 @@ namespace BelveVan
                 catch (Exception ex)
                 {
 					//Shows an error message for the access denied folder	
-					if(ex.Message.ToString().StartsWith("Access to the path") && ex.Message.ToString().Contains("is denied"))
+					if(ex.Message.StartsWith("Access to the path") && ex.Message.Contains("is denied"))
 					{
-						Util.ShowAlert(Message.companyName, Message.productName, (ex.Message.ToString()), Choice.OK, IconType.INFORMATION);
+						Util.ShowAlert(Message.companyName, Message.productName, ex.Message, Choice.OK, IconType.INFORMATION);
 					}
                     m_objLog4Net.Error("  SelectsourceFile:: btn_addfolder_Click():" + ex.Message);
                     m_objLog4Net.Error("StackTrace -> " + ex.StackTrace);
