@@ -418,10 +418,10 @@ namespace BelveVan
 
                             }
                             //Process for subdir
-                            int subdircount = dirInfo.GetDirectories().Length;
-                            if (subdircount > 0)
+                            DirectoryInfo[] subdirInfoArray = dirInfo.GetDirectories();
+                            if (subdirInfoArray.Length > 0)
                             {
-                                foreach (DirectoryInfo subdirInfo in dirInfo.GetDirectories())
+                                foreach (DirectoryInfo subdirInfo in subdirInfoArray)
                                 {
                                     DataTable subdirDt = iterateFolders(subdirInfo);
                                     if (subdirDt.Rows.Count > 0)
